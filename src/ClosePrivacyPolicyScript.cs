@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class ClosePrivacyPolicyScript : MonoBehaviour {
+
+	public void closePrivacyPolicy() {
+        GameObject.Find("CanvasPrivacyPolicy").SetActive(false);
+	}
+
+}

@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class Preload : MonoBehaviour
+{
+    private void Awake()
+    {
+        Application.LoadLevel("MainScene");
+    }
+}
