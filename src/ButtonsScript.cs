@@ -1614,6 +1614,8 @@ public class ButtonsScript : MonoBehaviour
 
 	private void PokretanjeMiniGame()
 	{
+		GeneralManager.MainMenu = false;
+		GeneralManager.IzabranaIgra = KliknutaIgra;
 		if (KliknutaIgra == 1)
 		{
 			GeneralManager.ScenaZaPozivanje = "ColorsGame";

@@ -121,19 +121,23 @@ public class PuzzleGame : MonoBehaviour
         if (GeneralManager.Sound)
         {
             GameObject.Find("Sound").GetComponent<SpriteRenderer>().sprite = GameObject.Find("SoundReferenca").GetComponent<SpriteRenderer>().sprite;
+            Sound = 1;
         }
         else
         {
             GameObject.Find("Sound").GetComponent<SpriteRenderer>().sprite = GameObject.Find("Sound_OffReferenca").GetComponent<SpriteRenderer>().sprite;
+            Sound = 0;
         }
         // The same scheme as the sound icon, driven by GeneralManager.Music.
         if (GeneralManager.Music)
         {
             GameObject.Find("Music").GetComponent<SpriteRenderer>().sprite = GameObject.Find("MusicReferenca").GetComponent<SpriteRenderer>().sprite;
+            Music = 1;
         }
         else
         {
             GameObject.Find("Music").GetComponent<SpriteRenderer>().sprite = GameObject.Find("Music_OffReferenca").GetComponent<SpriteRenderer>().sprite;
+            Music = 0;
         }
 
         // Find skips inactive objects, so all five pieces must be active at Start for KrajNivoa to
@@ -143,6 +147,102 @@ public class PuzzleGame : MonoBehaviour
         ObjekatZaPrevlacenje3 = GameObject.Find("ObjekatZaPrevlacenje3");
         ObjekatZaPrevlacenje4 = GameObject.Find("ObjekatZaPrevlacenje4");
         ObjekatZaPrevlacenje5 = GameObject.Find("ObjekatZaPrevlacenje5");
+    }
+
+    /// <summary>
+    /// Handles the scene's buttons as ButtonsScript does: a tap acts when it is released on the
+    /// object it was pressed on. Every piece runs this, so a switch is set from the instance's own
+    /// Sound and Music fields, which all pieces share, and one tap switches once.
+    /// </summary>
+    void Update()
+    {
+        if (Input.GetMouseButtonDown(0))
+        {
+            clickedOn = RaycastFunct(Input.mousePosition);
+        }
+
+        if (Input.GetMouseButtonUp(0))
+        {
+            string clickedOn2 = RaycastFunct(Input.mousePosition);
+            if (clickedOn2 == clickedOn)
+            {
+                if (clickedOn2 == "Back")
+                {
+                    if (GeneralManager.Sound)
+                        GeneralManager.Play_Klik();
+
+                    PrelazakNaMain();
+                }
+
+                if (clickedOn2 == "Settings")
+                {
+                    if (GeneralManager.Sound)
+                        GeneralManager.Play_Klik();
+
+                    GameObject.Find("SettingsBox").GetComponent<Animation>().Play("SettingsBoxShow");
+                    GameObject.Find("SettingsDark").GetComponent<Animation>().Play("SettingsDarkShow");
+
+                    Invoke("PustiJasara", 0.5f);
+                }
+
+                if (clickedOn2 == "SettingsExit" || clickedOn2 == "SettingsDark")
+                {
+                    if (GeneralManager.Sound)
+                        GeneralManager.Play_Klik();
+
+                    GameObject.Find("SettingsBox").GetComponent<Animation>().Play("SettingsBoxHide");
+                    GameObject.Find("SettingsDark").GetComponent<Animation>().Play("SettingsDarkHide");
+                    GameObject.Find("JasarAppHolder").GetComponent<Animation>().Play("JasarAppHide");
+                }
+
+                if (clickedOn2 == "Sound")
+                {
+                    GeneralManager.Sound = Sound == 0;
+                    if (GeneralManager.Sound)
+                    {
+                        GameObject.Find("Sound").GetComponent<SpriteRenderer>().sprite = GameObject.Find("SoundReferenca").GetComponent<SpriteRenderer>().sprite;
+                        Sound = 1;
+                    }
+                    else
+                    {
+                        GameObject.Find("Sound").GetComponent<SpriteRenderer>().sprite = GameObject.Find("Sound_OffReferenca").GetComponent<SpriteRenderer>().sprite;
+                        Sound = 0;
+                    }
+                    PlayerPrefs.SetInt("Sound", Sound);
+                    PlayerPrefs.Save();
+                }
+
+                if (clickedOn2 == "Music")
+                {
+                    GeneralManager.Music = Music == 0;
+                    if (GeneralManager.Music)
+                    {
+                        GameObject.Find("Music").GetComponent<SpriteRenderer>().sprite = GameObject.Find("MusicReferenca").GetComponent<SpriteRenderer>().sprite;
+                        Music = 1;
+                        GeneralManager.BackgroundMusicPlay(Theme);
+                    }
+                    else
+                    {
+                        GameObject.Find("Music").GetComponent<SpriteRenderer>().sprite = GameObject.Find("Music_OffReferenca").GetComponent<SpriteRenderer>().sprite;
+                        Music = 0;
+                        GeneralManager.BackgroundMusicStop(Theme);
+                    }
+                    PlayerPrefs.SetInt("Music", Music);
+                    PlayerPrefs.Save();
+                }
+            }
+        }
+    }
+
+    string RaycastFunct(Vector3 v)
+    {
+        Ray ray = Camera.main.ScreenPointToRay(v);
+        RaycastHit hit;
+        if (Physics.Raycast(ray, out hit, 500.0f))
+        {
+            return hit.transform.name;
+        }
+        return string.Empty;
     }
 
 	#endregion
