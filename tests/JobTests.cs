@@ -315,7 +315,8 @@ public class JobTests : GameTest
     public void GeneralManagerSounds_EachPlaysItsOwn_AnimalsAndColoursNotAgainWhilePlaying_MusicSwitches()
     {
         Start();
-        var played = typeof(GeneralManager).GetMethods().Where(m => m.IsStatic && m.Name.EndsWith("Play") && m.GetParameters().Length == 0
+        var played = typeof(GeneralManager).GetMethods().Where(m => m.IsStatic && m.ReturnType == typeof(void) && m.GetParameters().Length == 0
+            && (m.Name.EndsWith("Play") || m.Name.StartsWith("Play_"))
             && m.Name != "TacanOdgovorPlay" && m.Name != "NetacanOdgovorPlay").Select(m => Single(() => m.Invoke(null, null))).ToList();
         Assert.Equal(played.Count, played.Distinct().Count());
 
