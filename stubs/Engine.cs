@@ -1,5 +1,6 @@
 // Stand-in for the Unity engine's player loop: frames (Awake, Start, Update, Invoke, coroutines),
-// box collisions, scene loads and the input a host gives. Not Unity; the host drives it.
+// box collisions, scene loads and the input a host gives. Not Unity; the host drives it. An object
+// that a load removes is gone from the scene, but what a script still holds of it keeps working.
 using System;
 using System.Collections;
 using System.Collections.Generic;
