@@ -80,7 +80,7 @@ namespace UnityEngine
             return new GameObject(name);
         }
 
-        internal static IEnumerable<GameObject> Bodies() => objects.Where(o => o.active && o.HasCollider).ToList();
+        internal static List<GameObject> Bodies() => objects.Where(o => o.active && o.HasCollider).ToList();
 
         /// <summary>The distance at which the ray enters the object's box, or not above 0 where it misses or starts inside.</summary>
         internal static float Enter(GameObject go, Ray ray)
@@ -218,7 +218,7 @@ namespace UnityEngine
 
         static void Collide()
         {
-            var bodies = Bodies().ToList();
+            var bodies = Bodies();
             var now = new HashSet<(GameObject, GameObject)>();
             foreach (var a in bodies.Where(o => o.components.OfType<MonoBehaviour>().Any()))
                 foreach (var b in bodies)
