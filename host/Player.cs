@@ -16,7 +16,8 @@ public static class Player
             case "tap2": Tap(words[1]); break;
             case "drag3": Drag(words[1], words[2]); break;
             case "key2" when words[1] == "Escape": Back(); break;
-            case "wait2": Engine.Frames(float.Parse(words[1], System.Globalization.CultureInfo.InvariantCulture)); break;
+            case "wait2" when float.TryParse(words[1], System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out float seconds):
+                Engine.Frames(seconds); break;
             case "show2": Show(words[1]); break;
             case "click3": case "click4": Click(words[1], words[2], words.ElementAtOrDefault(3)); break;
             default: Engine.Print("unknown command: " + line); return;
