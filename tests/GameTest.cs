@@ -54,13 +54,13 @@ public abstract class GameTest : IDisposable
         return Engine.Lines.Skip(mark).ToList();
     }
 
-    /// <summary>The scene's object of that name, active or not.</summary>
     /// <summary>The phone's side that answers paid, as only a test may put in.</summary>
     protected class PaidActivity : UnityEngine.Android.PhoneActivity
     {
         protected override void Buy(string product) => UnitySendMessage("AndroidInApp", "KupljenInApp", product);
     }
 
+    /// <summary>The scene's object of that name, active or not.</summary>
     protected static GameObject Object(string name) => GameObject.Find(name) ?? Engine.FindAny(name);
     protected static string Sprite(string name) => Object(name).GetComponent<SpriteRenderer>().sprite.name;
     protected string[] Saved() => File.ReadAllLines(Prefs);
