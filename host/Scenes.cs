@@ -25,10 +25,13 @@ public static class Scenes
             GameObject touch = new GameObject("PartikliTouch") { HasCollider = false };
             touch.AddComponent<ParticleSystem>();
             camera.AddComponent<ButtonsScript>().PartikliTouch = touch.transform;
-            new GameObject("PrivacyPolicy").AddComponent<OpenPrivacyPolicyScript>().CanvasPrivacyPolicy = new GameObject("CanvasPrivacyPolicy");
-            new GameObject("ClosePrivacyPolicy").AddComponent<ClosePrivacyPolicyScript>();
-            new GameObject("PrivacyPolicyLink").AddComponent<PrivacyPolicyScript>();
-            new GameObject("PrivacyPolicyUrl").AddComponent<Text>().text = "https://example.com/privacy-policy";
+            GameObject canvas = new GameObject("CanvasPrivacyPolicy");
+            new GameObject("PrivacyPolicy").AddComponent<OpenPrivacyPolicyScript>().CanvasPrivacyPolicy = canvas;
+            new GameObject("ClosePrivacyPolicy").AddComponent<ClosePrivacyPolicyScript>().transform.parent = canvas.transform;
+            new GameObject("PrivacyPolicyLink").AddComponent<PrivacyPolicyScript>().transform.parent = canvas.transform;
+            Text url = new GameObject("PrivacyPolicyUrl").AddComponent<Text>();
+            url.text = "https://example.com/privacy-policy";
+            url.transform.parent = canvas.transform;
             new GameObject("SeaLayer1").AddComponent<ParallaxBackground1>();
             new GameObject("SeaLayer2").AddComponent<ParallaxBackground2>();
             new GameObject("SeaLayer3").AddComponent<ParallaxBackground3>();

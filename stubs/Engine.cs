@@ -68,7 +68,7 @@ namespace UnityEngine
         /// <summary>Each object the stand-in makes stands at its own place, far from the view and from every other.</summary>
         internal static Vector3 PlaceOf(int order) => new Vector3(-100 + 4 * (order % 50), -20 - 4 * (order / 50), 0);
 
-        internal static GameObject FindActive(string name) => objects.FirstOrDefault(o => o.active && o.name == name);
+        internal static GameObject FindActive(string name) => objects.FirstOrDefault(o => o.activeInHierarchy && o.name == name);
 
         /// <summary>The object of that name, active or not, for the host.</summary>
         public static GameObject FindAny(string name) => FindActive(name) ?? objects.FirstOrDefault(o => o.name == name);
@@ -76,11 +76,11 @@ namespace UnityEngine
         internal static GameObject Find(string name)
         {
             if (FindAny(name) is GameObject found)
-                return found.active ? found : null;
+                return found.activeInHierarchy ? found : null;
             return new GameObject(name);
         }
 
-        internal static List<GameObject> Bodies() => objects.Where(o => o.active && o.HasCollider).ToList();
+        internal static List<GameObject> Bodies() => objects.Where(o => o.activeInHierarchy && o.HasCollider).ToList();
 
         /// <summary>The distance at which the ray enters the object's box, or not above 0 where it misses or starts inside.</summary>
         internal static float Enter(GameObject go, Ray ray)

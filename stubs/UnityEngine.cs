@@ -96,7 +96,7 @@ namespace UnityEngine
         public Transform transform { get; }
         public GameObject gameObject => this;
         public bool activeSelf => active;
-        public bool activeInHierarchy => active && !destroyed;
+        public bool activeInHierarchy => active && !destroyed && (transform.parent == null || transform.parent.gameObject.activeInHierarchy);
 
         public void SetActive(bool value)
         {
@@ -158,7 +158,8 @@ namespace UnityEngine
     public class Transform : Component
     {
         public Vector3 position { get; set; }
-        /// <summary>The stand-in keeps no hierarchy: a local position is the position.</summary>
+        public Transform parent { get; set; }
+        /// <summary>The stand-in keeps the hierarchy for activity alone (an object under an inactive parent is inactive): a local position is the position.</summary>
         public Vector3 localPosition { get => position; set => position = value; }
         public Vector3 localScale { get; set; } = Vector3.one;
     }
@@ -226,10 +227,12 @@ namespace UnityEngine
             playing = true;
         }
 
+        /// <summary>Printed only where the source was playing: a silent one's stop is not heard.</summary>
         public void Stop()
         {
+            if (isPlaying)
+                Engine.Print("sound stopped: " + name);
             playing = false;
-            Engine.Print("sound stopped: " + name);
         }
     }
 
