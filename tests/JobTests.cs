@@ -16,6 +16,8 @@ public class JobTests : GameTest
         Assert.DoesNotContain("scene loaded: MainScene", Run("wait 5.9"));
         Assert.Equal(new[] { "phone: ad shown (Start)", "scene loaded: MainScene" }, Run("wait 0.2").Take(2));
 
+        Assert.Equal(new[] { "unknown command: wait abc" }, Run("wait abc"));
+
         Start("Preload");
         Assert.Contains("scene loaded: MainScene", Run("wait 0.1"));
     }
@@ -235,11 +237,13 @@ public class JobTests : GameTest
     {
         Menu();
         Assert.False(Object("CanvasPrivacyPolicy").activeSelf);
+        Assert.Contains("ClosePrivacyPolicy is not active", Run("click ClosePrivacyPolicy closePrivacyPolicy"));
         Run("tap PrivacyPolicy");
         Assert.True(Object("CanvasPrivacyPolicy").activeSelf);
         Assert.Contains("URL opened: https://example.com/privacy-policy", Run("click PrivacyPolicyLink openUrl PrivacyPolicyUrl"));
         Run("click ClosePrivacyPolicy closePrivacyPolicy");
         Assert.False(Object("CanvasPrivacyPolicy").activeSelf);
+        Assert.Contains("PrivacyPolicyLink is not active", Run("click PrivacyPolicyLink openUrl PrivacyPolicyUrl"));
     }
 
     [Fact]
@@ -301,7 +305,7 @@ public class JobTests : GameTest
         Run("tap Sound");
         Assert.False(GeneralManager.Sound);
         Assert.Equal("Sound_OffReferenca", Sprite("Sound"));
-        Assert.Contains("sound stopped: FarmBackgroundMusic", Run("tap Music"));
+        Assert.Equal("sound stopped: FarmBackgroundMusic", Assert.Single(Run("tap Music"), l => l.StartsWith("sound stopped")));
         Assert.Equal("Music_OffReferenca", Sprite("Music"));
         Assert.Contains("Sound=0", Saved());
         Assert.Contains("Music=0", Saved());
