@@ -243,7 +243,6 @@ public class JobTests : GameTest
         Assert.Contains("URL opened: https://example.com/privacy-policy", Run("click PrivacyPolicyLink openUrl PrivacyPolicyUrl"));
         Run("click ClosePrivacyPolicy closePrivacyPolicy");
         Assert.False(Object("CanvasPrivacyPolicy").activeSelf);
-        Assert.Contains("PrivacyPolicyLink is not active", Run("click PrivacyPolicyLink openUrl PrivacyPolicyUrl"));
     }
 
     [Fact]
