@@ -162,7 +162,7 @@ public class ButtonsScript : MonoBehaviour
             {
                 scaleSave = btn.transform.localScale;
                 btn.transform.localScale = scaleSave * 1.2f;
-                save = new Material(btn.GetComponent<Renderer>().sharedMaterial);
+                save = btn.GetComponent<Renderer>().sharedMaterial;
 
                 Material new_material = new Material(btn.GetComponent<Renderer>().sharedMaterial);
 
@@ -173,6 +173,7 @@ public class ButtonsScript : MonoBehaviour
             else
             {
                 btn.transform.localScale = scaleSave;
+                Destroy(btn.GetComponent<Renderer>().sharedMaterial);
                 btn.GetComponent<Renderer>().sharedMaterial = save;
             }
 

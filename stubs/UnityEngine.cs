@@ -61,6 +61,10 @@ namespace UnityEngine
     public class Object
     {
         public virtual string name { get; set; }
+        internal bool destroyed;
+
+        /// <summary>Marks the object destroyed; nothing here holds a material's memory.</summary>
+        public static void Destroy(Object target) => target.destroyed = true;
 
         public static void DontDestroyOnLoad(Object target)
         {
@@ -80,7 +84,7 @@ namespace UnityEngine
     public class GameObject : Object
     {
         internal readonly List<Component> components = new List<Component>();
-        internal bool active = true, kept, destroyed;
+        internal bool active = true, kept;
         internal readonly int order;
         /// <summary>Set by the host: the object's unit box collider (scaled with it).</summary>
         public bool HasCollider = true;
@@ -238,7 +242,7 @@ namespace UnityEngine
 
     public class Sprite : Object { }
 
-    public class Material
+    public class Material : Object
     {
         readonly Dictionary<string, Vector2> offsets = new Dictionary<string, Vector2>();
         public Color color = Color.white;
