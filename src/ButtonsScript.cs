@@ -1145,6 +1145,9 @@ public class ButtonsScript : MonoBehaviour
                     {
                         GameObject.Find("HolderMonkeyApps").GetComponent<Animation>().Play("AppsBoardShow");
                         MajmunShow = !MajmunShow;
+
+                        PrethodnoStanjeExit = TrenutnoStanjeExit;
+                        TrenutnoStanjeExit = 4;
                     }
                 }
 
