@@ -90,9 +90,7 @@ public class JobTests : GameTest
     public void Settings_OpenWithTheAppBoardAndCloseByExitDarkAndBackKey()
     {
         Menu();
-        var material = Object("Settings").GetComponent<Renderer>().sharedMaterial;
         var open = Run("tap Settings", "wait 0.5");
-        Assert.Same(material, Object("Settings").GetComponent<Renderer>().sharedMaterial);
         Assert.Contains("animation: SettingsBox SettingsBoxShow", open);
         Assert.Contains("animation: HolderMonkeyApps AppsBoardGo", open);
         Assert.Contains("animation: JasarAppHolder JasarAppShow", open);

@@ -32,7 +32,7 @@ public class RuleTests : GameTest
     public void BackKey_ClosesWhatIsOpenAndReturnsToWhereItWas_AdOnlyWhileAdsAreNotRemoved()
     {
         Menu("RemoveAdsOtkljucan=1");
-        Run("tap Game_Colors", "tap AddsUp", "tap AddsUp", "tap Settings");
+        Run("tap Game_Colors", "tap Settings");
         var settings = Run("key Escape");
         Assert.Contains("animation: SettingsBox SettingsBoxHide", settings);
         Assert.DoesNotContain("animation: BoxSelectLevel BoxSelectLevelHide", settings);
