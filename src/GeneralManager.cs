@@ -534,7 +534,7 @@ public class GeneralManager : MonoBehaviour {
 
     public static void TacanOdgovorPlay()
     {
-        int r = RandFuncs.RndRange(1, 3);
+        int r = Random.Range(1, 3);
         Debug.Log(r);
 
         if (r == 1)
@@ -578,7 +578,7 @@ public class GeneralManager : MonoBehaviour {
     public static void NetacanOdgovorPlay()
     {
         BrojacNetacnih += 1;
-        int r = RandFuncs.RndRange(1, 3);
+        int r = Random.Range(1, 3);
         Debug.Log(r);
 
         if (BrojacNetacnih >= 2)
