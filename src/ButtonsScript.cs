@@ -1740,7 +1740,7 @@ public class ButtonsScript : MonoBehaviour
 
     private void PustiJasara()
     {
-        GameObject.Find("JasarAppHolder").GetComponent<Transform>().localPosition = new Vector3(0, 0, 0);
+        GameObject.Find("JasarAppHolder").GetComponent<Transform>().localPosition = Vector3.zero;
         GameObject.Find("JasarApp").GetComponent<Transform>().localPosition = new Vector3(Camera.main.ViewportToWorldPoint(Vector3.one).x - 8.75f, 0f, 0);
 
         GameObject.Find("JasarAppHolder").GetComponent<Animation>().Play("JasarAppShow");

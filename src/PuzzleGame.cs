@@ -280,7 +280,7 @@ public class PuzzleGame : MonoBehaviour
 			    if (DragObject.gameObject.name == "ObjekatZaPrevlacenje1" && Zvuk1 == false && Reseno1 == false)
 			    {
 			        // A scale of 2.8 marks the held state; the drop branches set it back to 2.2.
-			        gameObject.transform.localScale = new Vector3(1.0f, 1.0f, 1.0f)*2.8f;
+			        gameObject.transform.localScale = Vector3.one*2.8f;
                     // The argument is the slot index into NizBrojevaZivotinje: piece N always uses
                     // N-1.
                     PustanjeImitacijeZivotinja(0);
@@ -288,25 +288,25 @@ public class PuzzleGame : MonoBehaviour
                 }
 			    else if (DragObject.gameObject.name == "ObjekatZaPrevlacenje2" && Zvuk2 == false && Reseno2 == false)
 			    {
-			        gameObject.transform.localScale = new Vector3(1.0f, 1.0f, 1.0f)*2.8f;
+			        gameObject.transform.localScale = Vector3.one*2.8f;
                     PustanjeImitacijeZivotinja(1);
 			        Zvuk2 = true;
 			    }
 			    else if (DragObject.gameObject.name == "ObjekatZaPrevlacenje3" && Zvuk3 == false && Reseno3 == false)
 			    {
-			        gameObject.transform.localScale = new Vector3(1.0f, 1.0f, 1.0f)*2.8f;
+			        gameObject.transform.localScale = Vector3.one*2.8f;
                     PustanjeImitacijeZivotinja(2);
 			        Zvuk3 = true;
 			    }
 			    else if (DragObject.gameObject.name == "ObjekatZaPrevlacenje4" && Zvuk4 == false && Reseno4 == false)
 			    {
-			        gameObject.transform.localScale = new Vector3(1.0f, 1.0f, 1.0f)*2.8f;
+			        gameObject.transform.localScale = Vector3.one*2.8f;
                     PustanjeImitacijeZivotinja(3);
 			        Zvuk4 = true;
 			    }
 			    else if (DragObject.gameObject.name == "ObjekatZaPrevlacenje5" && Zvuk5 == false && Reseno5 == false)
 			    {
-			        gameObject.transform.localScale = new Vector3(1.0f, 1.0f, 1.0f)*2.8f;
+			        gameObject.transform.localScale = Vector3.one*2.8f;
                     PustanjeImitacijeZivotinja(4);
 			        Zvuk5 = true;
 			    }
@@ -362,7 +362,7 @@ public class PuzzleGame : MonoBehaviour
 					        // With the frame deactivated, later drops cannot collide with it
 					        // again.
 					        GameObject.Find("Ram1").SetActive(false);
-					        gameObject.transform.localScale = new Vector3(1.0f, 1.0f, 1.0f) * 2.2f;
+					        gameObject.transform.localScale = Vector3.one * 2.2f;
 					        // The spoken name uses the same slot index as the pickup sound, so the
 					        // lookup in NizBrojevaZivotinje gives the same animal for both.
 					        PustanjeNazivaZivotinja(0);
@@ -375,7 +375,7 @@ public class PuzzleGame : MonoBehaviour
                             DragObject.transform.position = GameObject.Find("Ram2").transform.position;
                             GameObject.Find("ObjekatZaPrevlacenje2").GetComponent<Animation>().Play("SkaliranjeObjekataZaPrevlacenje");
                             GameObject.Find("Ram2").SetActive(false);
-                            gameObject.transform.localScale = new Vector3(1.0f, 1.0f, 1.0f) * 2.2f;
+                            gameObject.transform.localScale = Vector3.one * 2.2f;
                             PustanjeNazivaZivotinja(1);
                             Druga = false;
                         }
@@ -386,7 +386,7 @@ public class PuzzleGame : MonoBehaviour
                             DragObject.transform.position = GameObject.Find("Ram3").transform.position;
                             GameObject.Find("ObjekatZaPrevlacenje3").GetComponent<Animation>().Play("SkaliranjeObjekataZaPrevlacenje");
                             GameObject.Find("Ram3").SetActive(false);
-                            gameObject.transform.localScale = new Vector3(1.0f, 1.0f, 1.0f) * 2.2f;
+                            gameObject.transform.localScale = Vector3.one * 2.2f;
                             PustanjeNazivaZivotinja(2);
                             Treca = false;
                         }
@@ -397,7 +397,7 @@ public class PuzzleGame : MonoBehaviour
                             DragObject.transform.position = GameObject.Find("Ram4").transform.position;
                             GameObject.Find("ObjekatZaPrevlacenje4").GetComponent<Animation>().Play("SkaliranjeObjekataZaPrevlacenje");
                             GameObject.Find("Ram4").SetActive(false);
-                            gameObject.transform.localScale = new Vector3(1.0f, 1.0f, 1.0f) * 2.2f;
+                            gameObject.transform.localScale = Vector3.one * 2.2f;
                             PustanjeNazivaZivotinja(3);
                             Cetvrta = false;
                         }
@@ -408,7 +408,7 @@ public class PuzzleGame : MonoBehaviour
                             DragObject.transform.position = GameObject.Find("Ram5").transform.position;
                             GameObject.Find("ObjekatZaPrevlacenje5").GetComponent<Animation>().Play("SkaliranjeObjekataZaPrevlacenje");
                             GameObject.Find("Ram5").SetActive(false);
-                            gameObject.transform.localScale = new Vector3(1.0f, 1.0f, 1.0f) * 2.2f;
+                            gameObject.transform.localScale = Vector3.one * 2.2f;
                             PustanjeNazivaZivotinja(4);
                             Peta = false;
                         }
@@ -429,7 +429,7 @@ public class PuzzleGame : MonoBehaviour
                         if (DragObject.gameObject.name == "ObjekatZaPrevlacenje1" && Reseno1 == false)
 					    {
 					        DragObject.transform.position = StartPositionOfObject;
-					        gameObject.transform.localScale = new Vector3(1.0f, 1.0f, 1.0f) * 2.2f;
+					        gameObject.transform.localScale = Vector3.one * 2.2f;
 					        if (GeneralManager.Sound == true)
 					        {
 					            GeneralManager.NetacanOdgovorPlay();
@@ -438,7 +438,7 @@ public class PuzzleGame : MonoBehaviour
                         else if (DragObject.gameObject.name == "ObjekatZaPrevlacenje2" && Reseno2 == false)
                         {
                             DragObject.transform.position = StartPositionOfObject;
-                            gameObject.transform.localScale = new Vector3(1.0f, 1.0f, 1.0f) * 2.2f;
+                            gameObject.transform.localScale = Vector3.one * 2.2f;
                             if (GeneralManager.Sound == true)
                             {
                                 GeneralManager.NetacanOdgovorPlay();
@@ -447,7 +447,7 @@ public class PuzzleGame : MonoBehaviour
                         else if (DragObject.gameObject.name == "ObjekatZaPrevlacenje3" && Reseno3 == false)
                         {
                             DragObject.transform.position = StartPositionOfObject;
-                            gameObject.transform.localScale = new Vector3(1.0f, 1.0f, 1.0f) * 2.2f;
+                            gameObject.transform.localScale = Vector3.one * 2.2f;
                             if (GeneralManager.Sound == true)
                             {
                                 GeneralManager.NetacanOdgovorPlay();
@@ -456,7 +456,7 @@ public class PuzzleGame : MonoBehaviour
                         else if (DragObject.gameObject.name == "ObjekatZaPrevlacenje4" && Reseno4 == false)
                         {
                             DragObject.transform.position = StartPositionOfObject;
-                            gameObject.transform.localScale = new Vector3(1.0f, 1.0f, 1.0f) * 2.2f;
+                            gameObject.transform.localScale = Vector3.one * 2.2f;
                             if (GeneralManager.Sound == true)
                             {
                                 GeneralManager.NetacanOdgovorPlay();
@@ -465,7 +465,7 @@ public class PuzzleGame : MonoBehaviour
                         else if (DragObject.gameObject.name == "ObjekatZaPrevlacenje5" && Reseno5 == false)
                         {
                             DragObject.transform.position = StartPositionOfObject;
-                            gameObject.transform.localScale = new Vector3(1.0f, 1.0f, 1.0f) * 2.2f;
+                            gameObject.transform.localScale = Vector3.one * 2.2f;
                             if (GeneralManager.Sound == true)
                             {
                                 GeneralManager.NetacanOdgovorPlay();
@@ -1283,7 +1283,7 @@ public class PuzzleGame : MonoBehaviour
     /// </summary>
     void PustiJasara()
     {
-        GameObject.Find("JasarAppHolder").GetComponent<Transform>().localPosition = new Vector3(0.0f, 0.0f, 0.0f);
+        GameObject.Find("JasarAppHolder").GetComponent<Transform>().localPosition = Vector3.zero;
         GameObject.Find("JasarApp").GetComponent<Transform>().localPosition = new Vector3(Camera.main.ViewportToWorldPoint(Vector3.one).x - 8.75f, 0.0f, 0.0f);
         GameObject.Find("JasarAppHolder").GetComponent<Animation>().Play("JasarAppShow");
     }
