@@ -607,8 +607,7 @@ public class PuzzleGame : MonoBehaviour
         
         // calculate the ray's intersection with the z = 0 plane, and put the object at the intersection point
         float normalizedDistance = - ray.origin.z / ray.direction.z;
-        Vector3 worldPos = ray.GetPoint( normalizedDistance );
-        return worldPos;
+        return ray.GetPoint( normalizedDistance );
     }
 
     /// <summary>
