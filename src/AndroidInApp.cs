@@ -15,9 +15,9 @@ public class AndroidInApp : MonoBehaviour {
 		Debug.Log("USAO");
 		switch(poruka) {
 			case "RemoveAds" :
-				using (AndroidJavaClass jc3 = new AndroidJavaClass("com.unity3d.player.UnityPlayer")) {
-					using (AndroidJavaObject jo3 = jc3.GetStatic<AndroidJavaObject>("currentActivity")) {
-						jo3.Call("PorukaOdUnity", new object[]{"Kupljen RemoveAds"});
+				using (AndroidJavaClass jc = new AndroidJavaClass("com.unity3d.player.UnityPlayer")) {
+					using (AndroidJavaObject jo = jc.GetStatic<AndroidJavaObject>("currentActivity")) {
+						jo.Call("PorukaOdUnity", new object[]{"Kupljen RemoveAds"});
 					}
 				}					
 				if(GeneralManager.RemoveAdsOtkljucan == 0) {						
@@ -28,9 +28,9 @@ public class AndroidInApp : MonoBehaviour {
 				}
 			break;
 		case "ForestTheme":
-			using (AndroidJavaClass jc3 = new AndroidJavaClass("com.unity3d.player.UnityPlayer")) {
-				using (AndroidJavaObject jo3 = jc3.GetStatic<AndroidJavaObject>("currentActivity")) {
-					jo3.Call("PorukaOdUnity", new object[]{"Kupljen ForestTheme"});
+			using (AndroidJavaClass jc = new AndroidJavaClass("com.unity3d.player.UnityPlayer")) {
+				using (AndroidJavaObject jo = jc.GetStatic<AndroidJavaObject>("currentActivity")) {
+					jo.Call("PorukaOdUnity", new object[]{"Kupljen ForestTheme"});
 				}
 			}
 			if(GeneralManager.ForestThemeOtkljucan == 0) {						
@@ -53,9 +53,9 @@ public class AndroidInApp : MonoBehaviour {
 			Invoke("VracanjeDugmicaInApp", 1.0f);
 			break;
 		case "JungleTheme":
-			using (AndroidJavaClass jc3 = new AndroidJavaClass("com.unity3d.player.UnityPlayer")) {
-				using (AndroidJavaObject jo3 = jc3.GetStatic<AndroidJavaObject>("currentActivity")) {
-					jo3.Call("PorukaOdUnity", new object[]{"Kupljen JungleTheme"});
+			using (AndroidJavaClass jc = new AndroidJavaClass("com.unity3d.player.UnityPlayer")) {
+				using (AndroidJavaObject jo = jc.GetStatic<AndroidJavaObject>("currentActivity")) {
+					jo.Call("PorukaOdUnity", new object[]{"Kupljen JungleTheme"});
 				}
 			}
 			if(GeneralManager.JungleThemeOtkljucan == 0) {						
@@ -78,9 +78,9 @@ public class AndroidInApp : MonoBehaviour {
 			Invoke("VracanjeDugmicaInApp", 1.0f);
 			break;
 		case "SeaTheme":
-			using (AndroidJavaClass jc3 = new AndroidJavaClass("com.unity3d.player.UnityPlayer")) {
-				using (AndroidJavaObject jo3 = jc3.GetStatic<AndroidJavaObject>("currentActivity")) {
-					jo3.Call("PorukaOdUnity", new object[]{"Kupljen SeaTheme"});
+			using (AndroidJavaClass jc = new AndroidJavaClass("com.unity3d.player.UnityPlayer")) {
+				using (AndroidJavaObject jo = jc.GetStatic<AndroidJavaObject>("currentActivity")) {
+					jo.Call("PorukaOdUnity", new object[]{"Kupljen SeaTheme"});
 				}
 			}
 			if(GeneralManager.SeaThemeOtkljucan == 0) {						
@@ -103,9 +103,9 @@ public class AndroidInApp : MonoBehaviour {
 			Invoke("VracanjeDugmicaInApp", 1.0f);
 			break;
 		case "BuyAll" :
-			using (AndroidJavaClass jc3 = new AndroidJavaClass("com.unity3d.player.UnityPlayer")) {
-				using (AndroidJavaObject jo3 = jc3.GetStatic<AndroidJavaObject>("currentActivity")) {
-					jo3.Call("PorukaOdUnity", new object[]{"Kupljen BuyAll"});
+			using (AndroidJavaClass jc = new AndroidJavaClass("com.unity3d.player.UnityPlayer")) {
+				using (AndroidJavaObject jo = jc.GetStatic<AndroidJavaObject>("currentActivity")) {
+					jo.Call("PorukaOdUnity", new object[]{"Kupljen BuyAll"});
 				}
 			}
 			GameObject.Find("InAppBoard").GetComponent<Animation>().Play("InAppHide");

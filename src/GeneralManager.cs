@@ -1646,13 +1646,13 @@ public class GeneralManager : MonoBehaviour {
 
         try
         {
-            using (AndroidJavaClass jo = new AndroidJavaClass("com.unity3d.player.UnityPlayer"))
+            using (AndroidJavaClass jc = new AndroidJavaClass("com.unity3d.player.UnityPlayer"))
             {
-                using (AndroidJavaObject jol = jo.GetStatic<AndroidJavaObject>("currentActivity"))
+                using (AndroidJavaObject jo = jc.GetStatic<AndroidJavaObject>("currentActivity"))
                 {
 
                     //Call Android Method
-                    jol.Call("ShowAd", action);
+                    jo.Call("ShowAd", action);
                 }
             }
         }
