@@ -3,7 +3,7 @@ using System.Threading;
 using UnityEngine;
 using Xunit;
 
-/// <summary>One short test a job of PROJECT.md, driving the game as the host does.</summary>
+/// <summary>One short test for each thing the game does, driving it as the host does.</summary>
 public class JobTests : GameTest
 {
     [Fact]
